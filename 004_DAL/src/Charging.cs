@@ -38,7 +38,7 @@ public class Charging
                     charging.ChargingDate
                 };
 
-        return v;
+        return v.ToList();
     }
 
     /// <summary>

@@ -19,7 +19,7 @@ public class Menus
         var v = from menus in DB.TakeOrder_Menus
                 where menus.RestaurantID == RestaurantID
                 select menus;
-        return v;
+        return v.ToList();
     }
 
     /// <summary>

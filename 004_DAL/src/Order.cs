@@ -41,7 +41,7 @@ public class Order
                     orders.IsSettlement
                 };
 
-        return v;
+        return v.ToList();
     }
 
     /// <summary>
@@ -63,7 +63,7 @@ public class Order
                     o.IsSettlement
                 };
 
-        return v;
+        return v.ToList();
     }
    
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Web.UI;
 using DAL;
 using Xunit;
 
@@ -113,7 +114,7 @@ public class SiteTests : IClassFixture<SiteFixture>
         bob.Get("SysConfig.aspx");
 
         bob.PostBack("", "", Browser.Content + "txtRestaurants", "Noodle Bar", Browser.Content + "btnRestaurants", "Add restaurant");
-        Assert.Contains("Noodle Bar", BusinessTests.Rows(new Restaurants().GetRestaurants()).Select(r => System.Web.UI.DataBinder.Eval(r, "RestaurantName")));
+        Assert.Contains("Noodle Bar", BusinessTests.Rows(new Restaurants().GetRestaurants()).Select(r => DataBinder.Eval(r, "RestaurantName")));
 
         bob.PostBack("", "", Browser.Content + "txtMenusName", "Wonton soup", Browser.Content + "txtMenusPrice", "11", Browser.Content + "btnMenus", "Add menu item");
         Assert.Contains(">Wonton soup<", bob.Get("Default.aspx"));

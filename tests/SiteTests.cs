@@ -105,6 +105,11 @@ public class SiteTests : IClassFixture<SiteFixture>
         string page = bob.PostBack(Browser.Content + "btnSubmit", "", Browser.Content + "txtCharging", "45");
 
         Assert.Contains("<td>bob</td><td>45</td>", page);
+
+        page = bob.PostBack(Browser.Content + "btnSubmit", "", Browser.Content + "txtCharging", "-5");
+        Assert.DoesNotContain("<td>-5</td>", page);
+        page = bob.PostBack(Browser.Content + "btnSubmit", "", Browser.Content + "txtCharging", "");
+        Assert.Contains("<td>bob</td><td>45</td>", page);
     }
 
     [Fact]

@@ -17,9 +17,14 @@ public partial class ChargingMoney : System.Web.UI.Page
     }
     protected void btnSubmit_Click(object sender, EventArgs e)
     {
+        int amount;
+        if (!int.TryParse(this.txtCharging.Text, out amount) || amount <= 0)
+        {
+            return;
+        }
         DAL.TakeOrder_Charging charging = new DAL.TakeOrder_Charging();
         charging.AliasID = this.Session["AliasID"].ToString();
-        charging.Charging = int.Parse(this.txtCharging.Text);
+        charging.Charging = amount;
         charging.ChargingDate = DateTime.Now;
         this.bll.InsertCharging(charging);
         Response.Redirect("ChargingMoney.aspx");

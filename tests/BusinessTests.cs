@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 using Xunit;
 
 /// <summary>
-/// The business classes of 004_DAL as the pages call them, each test on a fresh database made from the schema
+/// The business classes as the pages call them, each test on a fresh database made from the schema
 /// </summary>
 public class BusinessTests : IDisposable
 {

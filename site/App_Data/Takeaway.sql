@@ -1,4 +1,4 @@
--- The Takeaway database for SQLite, after the LINQ to SQL mapping (004_DAL/src).
+-- The Takeaway database for SQLite, after the LINQ to SQL mapping (site/DAL).
 -- start.sh and the tests make App_Data/Takeaway.sdf from it: sqlite3 Takeaway.sdf < Takeaway.sql
 CREATE TABLE TakeOrder_Aliases (
     AliasID NVarChar(50) NOT NULL PRIMARY KEY,

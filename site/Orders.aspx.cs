@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public class Orders : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+public class Orders : System.Web.UI.Page
 {
     protected ScriptManager ScriptManager1;
     protected GridView gvOrderList;

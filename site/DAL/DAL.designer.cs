@@ -455,4 +455,3 @@ namespace DAL
 	}
     #endregion
 }
-#pragma warning restore 1591
